@@ -29,13 +29,12 @@ namespace telreTix.Tests
 
         public Form1Tests()
         {
-            this.Dispose();
+            RemoveKeys();
         }
 
         public void Dispose()
         {
-            Registry.LocalMachine.DeleteSubKeyTree(@"Software\BlueStacks", false);
-            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Galsatro", false);
+            RemoveKeys();
         }
 
         [Theory]
@@ -95,10 +94,7 @@ namespace telreTix.Tests
             Install(1280, 720, 0);
             this.Run(form =>
             {
-                Click(Get<CheckBox>(form, "cb_size"));
-                Get<TextBox>(form, "tb_width").Text = this.screenWidth.ToString();
-                Get<TextBox>(form, "tb_height").Text = this.screenHeight.ToString();
-                Get<Button>(form, "btn_commit").PerformClick();
+                CommitSize(form, this.screenWidth.ToString(), this.screenHeight.ToString());
 
                 Assert.Equal(this.screenWidth.ToString(), Get<Label>(form, "lbl_width_info").Text);
                 Assert.Equal(this.screenHeight.ToString(), Get<Label>(form, "lbl_height_info").Text);
@@ -119,18 +115,9 @@ namespace telreTix.Tests
             Install(1280, 720, 0);
             this.Run(form =>
             {
-                Button commit = Get<Button>(form, "btn_commit");
-                Click(Get<CheckBox>(form, "cb_size"));
-                Get<TextBox>(form, "tb_width").Text = (this.screenWidth + 1).ToString();
-                Get<TextBox>(form, "tb_height").Text = "1";
-                commit.PerformClick();
-
-                Click(Get<CheckBox>(form, "cb_size"));
-                Get<TextBox>(form, "tb_width").Text = "1";
-                Get<TextBox>(form, "tb_height").Text = "-1";
-                commit.PerformClick();
-
-                commit.PerformClick();
+                CommitSize(form, (this.screenWidth + 1).ToString(), "1");
+                CommitSize(form, "1", "-1");
+                Get<Button>(form, "btn_commit").PerformClick();
             });
 
             Assert.Equal(new[] { "경고", "경고", "실패" }, this.captions);
@@ -180,10 +167,7 @@ namespace telreTix.Tests
             Install(1280, 720, 0);
             this.Run(form =>
             {
-                Click(Get<CheckBox>(form, "cb_size"));
-                Get<TextBox>(form, "tb_width").Text = (this.screenWidth / 2).ToString();
-                Get<TextBox>(form, "tb_height").Text = (this.screenHeight / 2).ToString();
-                Get<Button>(form, "btn_commit").PerformClick();
+                CommitSize(form, (this.screenWidth / 2).ToString(), (this.screenHeight / 2).ToString());
                 Get<Button>(form, "btn_reset").PerformClick();
 
                 Assert.Equal("1280", Get<Label>(form, "lbl_width_info").Text);
@@ -237,6 +221,12 @@ namespace telreTix.Tests
             });
         }
 
+        private static void RemoveKeys()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(@"Software\BlueStacks", false);
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Galsatro", false);
+        }
+
         private static void Install(int width, int height, int fullScreen)
         {
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(FrameBuffer))
@@ -272,6 +262,17 @@ namespace telreTix.Tests
         {
             Invoke(box, "OnClick", EventArgs.Empty);
             Invoke(box, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        /// <summary>
+        /// Ticks the size box, enters the width and height and clicks 적용.
+        /// </summary>
+        private static void CommitSize(Form1 form, string width, string height)
+        {
+            Click(Get<CheckBox>(form, "cb_size"));
+            Get<TextBox>(form, "tb_width").Text = width;
+            Get<TextBox>(form, "tb_height").Text = height;
+            Get<Button>(form, "btn_commit").PerformClick();
         }
 
         private static bool Press(TextBox box, char key)
