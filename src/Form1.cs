@@ -74,6 +74,7 @@ namespace telreTix
             else
             {
                 this.now();
+                Regsitry.Close();
             }
 
             // Runs in both branches, so the inputs always start empty and disabled until their
@@ -121,6 +122,8 @@ namespace telreTix
                     this.lbl_height_info.Enabled = false;
                 }
             }
+
+            Regsitry.Close();
         }
 
         private void save_resolution()
@@ -139,9 +142,22 @@ namespace telreTix
 
                 Regsitry = Regsitry.OpenSubKey(RegistryData, true);
 
-                rkey.SetValue("Width", Regsitry.GetValue("Width"), RegistryValueKind.DWord);
-                rkey.SetValue("Height", Regsitry.GetValue("Height"), RegistryValueKind.DWord);
-                rkey.SetValue("FullScreen", Regsitry.GetValue("FullScreen"), RegistryValueKind.DWord);
+                // A value the emulator key lacks is left out of the snapshot.
+                if (Regsitry.GetValue("Width") != null)
+                    rkey.SetValue("Width", Regsitry.GetValue("Width"), RegistryValueKind.DWord);
+                if (Regsitry.GetValue("Height") != null)
+                    rkey.SetValue("Height", Regsitry.GetValue("Height"), RegistryValueKind.DWord);
+                if (Regsitry.GetValue("FullScreen") != null)
+                    rkey.SetValue("FullScreen", Regsitry.GetValue("FullScreen"), RegistryValueKind.DWord);
+
+                Regsitry.Close();
+                rkey.Close();
+            }
+            else if (this.possible)
+            {
+                // The backup key exists already. With possible false, rkey is still the
+                // CurrentUser root, which stays open.
+                rkey.Close();
             }
         }
 
@@ -184,9 +200,13 @@ namespace telreTix
                 // keep only one of the two ticked.
                 if (this.cb_size.Checked == true)
                 {
-                    // MaxLength 5 and the digit-only key filter keep the typed value well inside
-                    // the int range.
-                    if (int.Parse(this.tb_width.Text) > this.Moniter_width ||
+                    // An empty field, or pasted text that the digit-only key filter never saw, is
+                    // refused like a size off the screen.
+                    if (!int.TryParse(this.tb_width.Text, out _) || !int.TryParse(this.tb_height.Text, out _))
+                    {
+                        MessageBox.Show("가로와 세로에 숫자를 입력해주세요.", "경고", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
+                    else if (int.Parse(this.tb_width.Text) > this.Moniter_width ||
                         int.Parse(this.tb_height.Text) > this.Moniter_height)
                     {
                         string text = "현재 모니터 해상도 보다 크게 할 수 없습니다. \n" + "현재 해상도 ( 가로 : " + this.Moniter_width.ToString() + " 세로 : " + this.Moniter_height.ToString() + " )";
@@ -242,6 +262,8 @@ namespace telreTix
                     MessageBox.Show("아무것도 선택하지 않으셨습니다.", "실패", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
 
+                Regsitry.Close();
+
                 // Runs after every attempt, including rejected input, so the fields are cleared
                 // and the state panel shows what is now stored.
                 this.reset();
@@ -282,9 +304,14 @@ namespace telreTix
                 // snapshot.
                 if ((rkey = rkey.OpenSubKey(strKeyName, true)) != null)
                 {
-                    Regsitry.SetValue("Width", rkey.GetValue("Width"), RegistryValueKind.DWord);
-                    Regsitry.SetValue("Height", rkey.GetValue("Height"), RegistryValueKind.DWord);
-                    Regsitry.SetValue("FullScreen", rkey.GetValue("FullScreen"), RegistryValueKind.DWord);
+                    // A value left out of the snapshot stays as it is now.
+                    if (rkey.GetValue("Width") != null)
+                        Regsitry.SetValue("Width", rkey.GetValue("Width"), RegistryValueKind.DWord);
+                    if (rkey.GetValue("Height") != null)
+                        Regsitry.SetValue("Height", rkey.GetValue("Height"), RegistryValueKind.DWord);
+                    if (rkey.GetValue("FullScreen") != null)
+                        Regsitry.SetValue("FullScreen", rkey.GetValue("FullScreen"), RegistryValueKind.DWord);
+                    rkey.Close();
 
                     MessageBox.Show("이 프로그램으로 변경하기 전으로 설정 하였습니다.", "성공", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -292,6 +319,8 @@ namespace telreTix
                 {
                     MessageBox.Show("이 프로그램으로 변경한 적이 없습니다.", "실패", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
+
+                Regsitry.Close();
             }
 
             this.reset();

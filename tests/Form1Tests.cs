@@ -110,17 +110,18 @@ namespace telreTix.Tests
         }
 
         [Fact]
-        public void CommitRefusesASizeOffTheScreenAndAnEmptyChoice()
+        public void CommitRefusesAMissingOrOffScreenSizeAndAnEmptyChoice()
         {
             Install(1280, 720, 0);
             this.Run(form =>
             {
+                CommitSize(form, string.Empty, "1");
                 CommitSize(form, (this.screenWidth + 1).ToString(), "1");
                 CommitSize(form, "1", "-1");
                 Get<Button>(form, "btn_commit").PerformClick();
             });
 
-            Assert.Equal(new[] { "경고", "경고", "실패" }, this.captions);
+            Assert.Equal(new[] { "경고", "경고", "경고", "실패" }, this.captions);
             Assert.Equal(new object[] { 1280, 720, 0 }, Values(Registry.LocalMachine, FrameBuffer));
         }
 
@@ -161,10 +162,20 @@ namespace telreTix.Tests
             Assert.Equal(new[] { "성공", "성공" }, this.captions);
         }
 
-        [Fact]
-        public void RestoreWritesTheFirstSnapshotBack()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void RestoreWritesTheFirstSnapshotBack(bool fullScreenStored)
         {
             Install(1280, 720, 0);
+            if (!fullScreenStored)
+            {
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(FrameBuffer, true))
+                {
+                    key.DeleteValue("FullScreen");
+                }
+            }
+
             this.Run(form =>
             {
                 CommitSize(form, (this.screenWidth / 2).ToString(), (this.screenHeight / 2).ToString());
@@ -175,7 +186,7 @@ namespace telreTix.Tests
             });
 
             Assert.Equal(new[] { "성공", "성공" }, this.captions);
-            Assert.Equal(new object[] { 1280, 720, 0 }, Values(Registry.LocalMachine, FrameBuffer));
+            Assert.Equal(new object[] { 1280, 720, fullScreenStored ? (object)0 : null }, Values(Registry.LocalMachine, FrameBuffer));
         }
 
         [Fact]
@@ -314,7 +325,12 @@ namespace telreTix.Tests
 
                     form.Close();
                 };
+
+                // An exception that the message loop catches, as one thrown by Load, fails the test.
+                System.Threading.ThreadExceptionEventHandler fault = (s, e) => error = e.Exception;
+                Application.ThreadException += fault;
                 Application.Run(form);
+                Application.ThreadException -= fault;
             }
 
             if (error != null)
