@@ -49,8 +49,8 @@ namespace telreTix
 
         private void reset()
         {
-            string RegistryData = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
-            RegistryKey Regsitry = Microsoft.Win32.Registry.LocalMachine;
+            string frameBufferKeyName = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
+            RegistryKey frameBufferKey = Registry.LocalMachine;
 
             // VirtualScreen spans all monitors, so two 1920x1080 screens side by side give 3840 by
             // 1080. These are the upper bounds checked on commit.
@@ -58,7 +58,7 @@ namespace telreTix
             this.Moniter_height = SystemInformation.VirtualScreen.Height;
 
             // Registry Software\BlueStacks\Guests\Android\FrameBuffer\0 X
-            if ((Regsitry = Regsitry.OpenSubKey(RegistryData, true)) == null)
+            if ((frameBufferKey = frameBufferKey.OpenSubKey(frameBufferKeyName, true)) == null)
             {
                 this.lbl_info.ForeColor = System.Drawing.Color.Red;
                 this.lbl_info.Text = "BlueStacks이 설치되지 않았거나\n이 프로그램을 사용할 수 없습니다.";
@@ -74,7 +74,7 @@ namespace telreTix
             else
             {
                 this.now();
-                Regsitry.Close();
+                frameBufferKey.Close();
             }
 
             // Runs in both branches, so the inputs always start empty and disabled until their
@@ -89,25 +89,25 @@ namespace telreTix
 
         private void now()
         {
-            string RegistryData = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
-            RegistryKey Regsitry = Microsoft.Win32.Registry.LocalMachine;
+            string frameBufferKeyName = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
+            RegistryKey frameBufferKey = Registry.LocalMachine;
 
-            Regsitry = Regsitry.OpenSubKey(RegistryData, true);
-            if (Regsitry.GetValue("Width") != null)
+            frameBufferKey = frameBufferKey.OpenSubKey(frameBufferKeyName, true);
+            if (frameBufferKey.GetValue("Width") != null)
             {
-                this.lbl_width_info.Text = Regsitry.GetValue("Width").ToString();
+                this.lbl_width_info.Text = frameBufferKey.GetValue("Width").ToString();
             }
 
-            if (Regsitry.GetValue("Height") != null)
+            if (frameBufferKey.GetValue("Height") != null)
             {
-                this.lbl_height_info.Text = Regsitry.GetValue("Height").ToString();
+                this.lbl_height_info.Text = frameBufferKey.GetValue("Height").ToString();
             }
 
-            if (Regsitry.GetValue("FullScreen") != null)
+            if (frameBufferKey.GetValue("FullScreen") != null)
             {
                 // Only "0" and "1" update the display; any other value leaves the previous label
                 // text and enabled state as they were.
-                if (Regsitry.GetValue("FullScreen").ToString() == "0")
+                if (frameBufferKey.GetValue("FullScreen").ToString() == "0")
                 {
                     this.lbl_fullscreen_info.Text = "NO";
                     // Width and height are shown greyed out while full screen is on.
@@ -115,7 +115,7 @@ namespace telreTix
                     this.lbl_height_info.Enabled = true;
                 }
 
-                if (Regsitry.GetValue("FullScreen").ToString() == "1")
+                if (frameBufferKey.GetValue("FullScreen").ToString() == "1")
                 {
                     this.lbl_fullscreen_info.Text = "YES";
                     this.lbl_width_info.Enabled = false;
@@ -123,7 +123,7 @@ namespace telreTix
                 }
             }
 
-            Regsitry.Close();
+            frameBufferKey.Close();
         }
 
         private void save_resolution()
@@ -137,20 +137,20 @@ namespace telreTix
             if (this.possible && (rkey = rkey.OpenSubKey(strKeyName, true)) == null)
             {
                 rkey = Registry.CurrentUser.CreateSubKey(strKeyName);
-                RegistryKey Regsitry = Microsoft.Win32.Registry.LocalMachine;
-                string RegistryData = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
+                RegistryKey frameBufferKey = Registry.LocalMachine;
+                string frameBufferKeyName = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
 
-                Regsitry = Regsitry.OpenSubKey(RegistryData, true);
+                frameBufferKey = frameBufferKey.OpenSubKey(frameBufferKeyName, true);
 
                 // A value the emulator key lacks is left out of the snapshot.
-                if (Regsitry.GetValue("Width") != null)
-                    rkey.SetValue("Width", Regsitry.GetValue("Width"), RegistryValueKind.DWord);
-                if (Regsitry.GetValue("Height") != null)
-                    rkey.SetValue("Height", Regsitry.GetValue("Height"), RegistryValueKind.DWord);
-                if (Regsitry.GetValue("FullScreen") != null)
-                    rkey.SetValue("FullScreen", Regsitry.GetValue("FullScreen"), RegistryValueKind.DWord);
+                if (frameBufferKey.GetValue("Width") != null)
+                    rkey.SetValue("Width", frameBufferKey.GetValue("Width"), RegistryValueKind.DWord);
+                if (frameBufferKey.GetValue("Height") != null)
+                    rkey.SetValue("Height", frameBufferKey.GetValue("Height"), RegistryValueKind.DWord);
+                if (frameBufferKey.GetValue("FullScreen") != null)
+                    rkey.SetValue("FullScreen", frameBufferKey.GetValue("FullScreen"), RegistryValueKind.DWord);
 
-                Regsitry.Close();
+                frameBufferKey.Close();
                 rkey.Close();
             }
             else if (this.possible)
@@ -191,10 +191,10 @@ namespace telreTix
 
             else if (this.possible == true)
             {
-                string RegistryData = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
-                RegistryKey Regsitry = Microsoft.Win32.Registry.LocalMachine;
+                string frameBufferKeyName = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
+                RegistryKey frameBufferKey = Registry.LocalMachine;
 
-                Regsitry = Regsitry.OpenSubKey(RegistryData, true);
+                frameBufferKey = frameBufferKey.OpenSubKey(frameBufferKeyName, true);
 
                 // Size takes precedence over full screen, though the MouseClick handlers normally
                 // keep only one of the two ticked.
@@ -220,28 +220,28 @@ namespace telreTix
                     {
                         // Deleting first means the value is created fresh as a DWORD, whatever
                         // kind the old entry had.
-                        if (Regsitry.GetValue("Width") != null)
+                        if (frameBufferKey.GetValue("Width") != null)
                         {
-                            Regsitry.DeleteValue("Width");
+                            frameBufferKey.DeleteValue("Width");
                         }
 
-                        Regsitry.SetValue("Width", int.Parse(tb_width.Text), RegistryValueKind.DWord);
+                        frameBufferKey.SetValue("Width", int.Parse(tb_width.Text), RegistryValueKind.DWord);
 
-                        if (Regsitry.GetValue("Height") != null)
+                        if (frameBufferKey.GetValue("Height") != null)
                         {
-                            Regsitry.DeleteValue("Height");
+                            frameBufferKey.DeleteValue("Height");
                         }
 
-                        Regsitry.SetValue("Height", int.Parse(tb_height.Text), RegistryValueKind.DWord);
+                        frameBufferKey.SetValue("Height", int.Parse(tb_height.Text), RegistryValueKind.DWord);
 
                         MessageBox.Show("적용 완료!!" + '\n' + "반드시BlueStacks을 완전히 종료후 실행 하세요.", "성공", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 else if (this.cb_fullsize.Checked == true)
                 {
-                    if (Regsitry.GetValue("FullScreen") != null)
+                    if (frameBufferKey.GetValue("FullScreen") != null)
                     {
-                        Regsitry.DeleteValue("FullScreen");
+                        frameBufferKey.DeleteValue("FullScreen");
                     }
 
                     int check;
@@ -253,7 +253,7 @@ namespace telreTix
                     else
                         check = 0;
 
-                    Regsitry.SetValue("FullScreen", check, RegistryValueKind.DWord);
+                    frameBufferKey.SetValue("FullScreen", check, RegistryValueKind.DWord);
 
                     MessageBox.Show("반드시BlueStacks을 완전히 종료후 실행 하세요.", "성공", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -262,7 +262,7 @@ namespace telreTix
                     MessageBox.Show("아무것도 선택하지 않으셨습니다.", "실패", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
 
-                Regsitry.Close();
+                frameBufferKey.Close();
 
                 // Runs after every attempt, including rejected input, so the fields are cleared
                 // and the state panel shows what is now stored.
@@ -293,10 +293,10 @@ namespace telreTix
             // registry so the restored values are shown.
             this.reset();
 
-            string RegistryData = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
-            RegistryKey Regsitry = Microsoft.Win32.Registry.LocalMachine;
+            string frameBufferKeyName = @"Software\BlueStacks\Guests\Android\FrameBuffer\0";
+            RegistryKey frameBufferKey = Registry.LocalMachine;
 
-            if ((Regsitry = Regsitry.OpenSubKey(RegistryData, true)) != null)
+            if ((frameBufferKey = frameBufferKey.OpenSubKey(frameBufferKeyName, true)) != null)
             {
                 string strKeyName = @"Software\Galsatro\BlueStack\Resolution";
                 RegistryKey rkey = Registry.CurrentUser;
@@ -306,11 +306,11 @@ namespace telreTix
                 {
                     // A value left out of the snapshot stays as it is now.
                     if (rkey.GetValue("Width") != null)
-                        Regsitry.SetValue("Width", rkey.GetValue("Width"), RegistryValueKind.DWord);
+                        frameBufferKey.SetValue("Width", rkey.GetValue("Width"), RegistryValueKind.DWord);
                     if (rkey.GetValue("Height") != null)
-                        Regsitry.SetValue("Height", rkey.GetValue("Height"), RegistryValueKind.DWord);
+                        frameBufferKey.SetValue("Height", rkey.GetValue("Height"), RegistryValueKind.DWord);
                     if (rkey.GetValue("FullScreen") != null)
-                        Regsitry.SetValue("FullScreen", rkey.GetValue("FullScreen"), RegistryValueKind.DWord);
+                        frameBufferKey.SetValue("FullScreen", rkey.GetValue("FullScreen"), RegistryValueKind.DWord);
                     rkey.Close();
 
                     MessageBox.Show("이 프로그램으로 변경하기 전으로 설정 하였습니다.", "성공", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -320,7 +320,7 @@ namespace telreTix
                     MessageBox.Show("이 프로그램으로 변경한 적이 없습니다.", "실패", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                Regsitry.Close();
+                frameBufferKey.Close();
             }
 
             this.reset();
