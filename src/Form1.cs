@@ -168,10 +168,8 @@ namespace telreTix
             // below quote.
             this.save_resolution();
             toolTip.SetToolTip(this.btn_reset, "이 프로그램으로 사이즈를 변경하기 전으로 돌립니다.(Restore)");
-            string a = "현재 해상도 보다 작은 수로 설정해주세요. \n(현재 가로 해상도 " + this.Moniter_width + ")";
-            toolTip.SetToolTip(this.tb_width, a);
-            string b = "현재 해상도 보다 작은 수로 설정해주세요. \n(현재 세로 해상도 " + this.Moniter_height + ")";
-            toolTip.SetToolTip(this.tb_height, b);
+            toolTip.SetToolTip(this.tb_width, "현재 해상도 보다 작은 수로 설정해주세요. \n(현재 가로 해상도 " + this.Moniter_width + ")");
+            toolTip.SetToolTip(this.tb_height, "현재 해상도 보다 작은 수로 설정해주세요. \n(현재 세로 해상도 " + this.Moniter_height + ")");
             toolTip.SetToolTip(this.lbl_state, "State");
             toolTip.SetToolTip(this.lbl_width, "Width");
             toolTip.SetToolTip(this.lbl_height, "Height");
