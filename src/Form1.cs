@@ -57,7 +57,7 @@ namespace telreTix
             this.Moniter_width = SystemInformation.VirtualScreen.Width;
             this.Moniter_height = SystemInformation.VirtualScreen.Height;
 
-            // Registry Software\BlueStacks\Guests\Android\FrameBuffer\0 X
+            // No FrameBuffer key: BlueStacks is missing, so the controls are disabled.
             if ((frameBufferKey = frameBufferKey.OpenSubKey(frameBufferKeyName, true)) == null)
             {
                 this.lbl_info.ForeColor = System.Drawing.Color.Red;
